@@ -1,5 +1,6 @@
 using MelonLoader;
 using UnityEngine;
+[assembly: MelonInfo(typeof(GravityAdjuster.GravityAdjuster), GravityAdjuster.BuildInfo.Name, GravityAdjuster.BuildInfo.Version, GravityAdjuster.BuildInfo.Author, GravityAdjuster.BuildInfo.DownloadLink)]
 namespace GravityAdjuster
 {
     public class GravityAdjuster : MelonMod
