@@ -23,8 +23,7 @@ namespace GravityAdjuster
         {
             // The table is applied before this frame's key presses are read, so a step change
             // takes effect next frame.
-            bool lol = Input.GetKeyDown(KeyCode.UpArrow);
-            if (lol) {Physics.gravity = new Vector3(0, 0, 0);}
+            if (Input.GetKeyDown(KeyCode.UpArrow)) {Physics.gravity = new Vector3(0, 0, 0);}
             if (y == 1){Physics.gravity = new Vector3(0, -11, 0);}
             if (y == 2){Physics.gravity = new Vector3(0, -12, 0);}
             if (y == 3){Physics.gravity = new Vector3(0, -13, 0);}
