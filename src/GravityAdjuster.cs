@@ -31,7 +31,7 @@ namespace GravityAdjuster
             if (y == 5){Physics.gravity = new Vector3(0, -17, 0);}
             if (y == 6){Physics.gravity = new Vector3(0, -20, 0);}
             if (y == 7){Physics.gravity = new Vector3(0, -30, 0);}
-            if (y > 8){ MelonLogger.Error("You've reached the max!!!!"); }
+            if (y > 8){ MelonLogger.Error("You've reached the max!!!!"); y = 8; }
             // Worked values: 0 gives -9.8, -4 gives 0, and -8 gives +18 (upward).
             if (y == 0){Physics.gravity = new Vector3(0, -9.8f, 0);}
             if (y == -1){Physics.gravity = new Vector3(0, -8, 0);}
@@ -41,9 +41,9 @@ namespace GravityAdjuster
             if (y == -5){Physics.gravity = new Vector3(0, 3, 0);}
             if (y == -6){Physics.gravity = new Vector3(0, 6, 0);}
             if (y == -7){Physics.gravity = new Vector3(0, 12, 0);}
-            if (y == -7){Physics.gravity = new Vector3(0, 15, 0);}
+            else if (y == -7){Physics.gravity = new Vector3(0, 15, 0);}
             if (y == -8){Physics.gravity = new Vector3(0, 18, 0);}
-            if (y < -8){ MelonLogger.Error("You've reached the max!!!!"); }
+            if (y < -8){ MelonLogger.Error("You've reached the max!!!!"); y = -8; }
             // Checked after the table, so once Left or Right is pressed it overrides every step on
             // every frame.
             if (death == 1){Physics.gravity = new Vector3(0, -100, 0f);}

@@ -40,7 +40,8 @@ public class GravityAdjusterTests
         Assert.Equal(-11, Frame());
         for (int i = 0; i < 5; i++) Frame(KeyCode.UpArrow);
         Assert.Equal(0, Frame());
-        for (int i = 0; i < 4; i++) Frame(KeyCode.UpArrow);
+        for (int i = 0; i < 3; i++) Frame(KeyCode.UpArrow);
+        Assert.Equal(12, Frame(KeyCode.UpArrow));
         Assert.Equal(18, Frame());
     }
 
@@ -62,6 +63,7 @@ public class GravityAdjusterTests
         Console.SetError(error);
         for (int i = 0; i < 9; i++) Frame(key);
         Assert.Equal("", error.ToString());
+        Frame();
         Frame();
         Assert.Equal("You've reached the max!!!!" + Environment.NewLine, error.ToString());
     }
